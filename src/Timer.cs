@@ -22,12 +22,6 @@ public class timer : MonoBehaviour
 	public virtual void Update ()
 	{
 		startTime -= Time.deltaTime;
-		// The cast binds before division: 119.73 s gives 119, shown as 01:59, and 11973 % 100
-		// gives 73.
-		int Minute = (int)startTime / 60;
-		int Second = (int)startTime % 60;
-		int Millisec = (int)(startTime * 100) % 100;
-		CurrentTime = string.Format ("{0:00}:{1:00}:{2:00}", Minute, Second, Millisec);
 		if (!(startTime >= 0))
 		{
 			TimeUp = true;
@@ -37,6 +31,12 @@ public class timer : MonoBehaviour
 			Time.timeScale = 0;
 			Debug.Log ("Time Up");
 		}
+		// The cast binds before division: 119.73 s gives 119, shown as 01:59, and 11973 % 100
+		// gives 73.
+		int Minute = (int)startTime / 60;
+		int Second = (int)startTime % 60;
+		int Millisec = (int)(startTime * 100) % 100;
+		CurrentTime = string.Format ("{0:00}:{1:00}:{2:00}", Minute, Second, Millisec);
 	}
 	
 	public virtual void OnGUI ()

@@ -34,6 +34,7 @@ public class JobTests
 	public void TimeUpFreezesGameAndButtonsLoadLevelAndRunTime (float x, int? levelAsked, int timeScale)
 	{
 		level.Run (121, 1, (x, 380));
+		Assert.Equal ("00:00:00", level.hud.Timer.text);
 		Assert.Equal (timeScale, Time.timeScale);
 		Assert.Equal (levelAsked, Application.levelAsked);
 		Assert.Equal (levelAsked != null, level.hud.audio.started != null);
