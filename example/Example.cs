@@ -1,4 +1,4 @@
-// Does the engine's part (see README).
+// The engine's part.
 using System;
 using UnityEngine;
 
@@ -40,7 +40,7 @@ public class Example
 			GUI.click = hud.TimeUp ? click : null;
 			hud.OnGUI ();
 			if (frame % 100 == 0)
-				Console.WriteLine ($"{hud.Timer.text} camera {cam.transform.position}");
+				Console.WriteLine ($"{hud.Timer.text} target {target.position} camera {cam.transform.position} yaw {cam.transform.eulerAngles.y}");
 		}
 	}
 }

@@ -1,6 +1,7 @@
 // A plain stand-in for the Unity engine: only what src/ and its host call.
 using System;
 using System.Collections.Generic;
+using static System.MathF;
 
 namespace UnityEngine;
 
@@ -31,9 +32,9 @@ public class Transform : Component
 	public virtual void LookAt (Vector3 point)
 	{
 		Vector3 d = point - position;
-		eulerAngles = new (Degrees (-MathF.Atan2 (d.y, MathF.Sqrt (d.x * d.x + d.z * d.z))), Degrees (MathF.Atan2 (d.x, d.z)), 0);
+		eulerAngles = new (Degrees (-Atan2 (d.y, Sqrt (d.x * d.x + d.z * d.z))), Degrees (Atan2 (d.x, d.z)), 0);
 	}
-	static float Degrees (float radians) => (radians * 180 / MathF.PI + 360) % 360;
+	static float Degrees (float radians) => (radians * 180 / PI + 360) % 360;
 }
 
 public record struct Vector3 (float x, float y, float z)
@@ -46,8 +47,8 @@ public record struct Vector3 (float x, float y, float z)
 // Turns about y only, as src/ does.
 public record struct Quaternion (float y)
 {
-	public static Quaternion Euler (float x, float y, float z) => new (y * MathF.PI / 180);
-	public static Vector3 operator * (Quaternion q, Vector3 v) => new (v.x * MathF.Cos (q.y) + v.z * MathF.Sin (q.y), v.y, v.z * MathF.Cos (q.y) - v.x * MathF.Sin (q.y));
+	public static Quaternion Euler (float x, float y, float z) => new (y * PI / 180);
+	public static Vector3 operator * (Quaternion q, Vector3 v) => new (v.x * Cos (q.y) + v.z * Sin (q.y), v.y, v.z * Cos (q.y) - v.x * Sin (q.y));
 }
 public record struct Rect (float x, float y, float width, float height);
 
