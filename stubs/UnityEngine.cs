@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine: only what src/ and its host call.
+// A plain stand-in for the Unity engine.
 using System;
 using System.Collections.Generic;
 using static System.MathF;
