@@ -39,7 +39,7 @@ public class Example
 			cam.LateUpdate ();
 			GUI.click = hud.TimeUp ? click : null;
 			hud.OnGUI ();
-			if (frame % 100 == 0)
+			if (frame % 50 == 0)
 				Console.WriteLine ($"{hud.Timer.text} target {target.position} camera {cam.transform.position} yaw {cam.transform.eulerAngles.y}");
 		}
 	}
