@@ -62,7 +62,7 @@ public static class Screen { public static int width = 800, height = 600; }
 public static class GUI
 {
 	public static GUISkin skin;
-	public static (float x, float y)? click;
+	public static (float, float)? click;
 	public static void Box (Rect r, string text) {}
 	public static bool Button (Rect r, string text) => click is (var x, var y) && x >= r.x && x < r.x + r.width && y >= r.y && y < r.y + r.height;
 }
