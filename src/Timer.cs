@@ -41,8 +41,7 @@ public class timer : MonoBehaviour
 	
 	public virtual void OnGUI ()
 	{
-		bool MyCond2 = true;
-		if (TimeUp == MyCond2)
+		if (TimeUp)
 		{
 			GUI.skin = newskin;
 			Rect r = new Rect (Screen.width / 2.4f - (Screen.width / 4), Screen.height / 2.5f - (Screen.height / 4), Screen.width / 1.5f, Screen.height / 1.5f);
