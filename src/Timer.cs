@@ -22,7 +22,7 @@ public class timer : MonoBehaviour
 	public virtual void Update ()
 	{
 		startTime -= Time.deltaTime;
-		if (!(startTime >= 0))
+		if (startTime < 0)
 		{
 			TimeUp = true;
 			// Clamped so the display never shows negative time; timeScale 0 then makes deltaTime
