@@ -17,12 +17,12 @@ public class CamFollow : MonoBehaviour
 	{
 		if(!target)
 			return;
-			float ETRotate = target.eulerAngles.y;
+			float TargetRotate = target.eulerAngles.y;
 			float TargetHeight = target.position.y + height;
 			float CurrRotate = transform.eulerAngles.y;
 			float CurrHeight = transform.position.y;
 			// LerpAngle wraps across 0/360; damping 3 at 60 fps closes 5% of the gap per frame.
-			CurrRotate = Mathf.LerpAngle (CurrRotate, ETRotate, rotationDamping * Time.deltaTime);
+			CurrRotate = Mathf.LerpAngle (CurrRotate, TargetRotate, rotationDamping * Time.deltaTime);
 			CurrHeight = Mathf.Lerp (CurrHeight, TargetHeight, heightDamping * Time.deltaTime);
 			Quaternion NextRotate = Quaternion.Euler (0, CurrRotate, 0);
 			// The offset uses only the smoothed yaw, so target pitch and roll never tilt the
